@@ -1,6 +1,6 @@
 using Ellipse.SudokuGenerator;
 using Ellipse.SudokuGenerator.Extensions;
-using Ellipse.SudokuGenerator.Models;
+using Grid = Ellipse.SudokuGenerator.Models.Grid;
 using Ellipse.SudokuGenerator.Services.Contracts;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;

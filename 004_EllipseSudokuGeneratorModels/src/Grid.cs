@@ -38,13 +38,12 @@ public class Grid
         int row = cell / 9, column = cell % 9, box = row / 3 * 27 + column / 3 * 3;
         for (var i = 0; i < 9; i++)
         {
-            foreach (var other in new[] { row * 9 + i, i * 9 + column, box + i / 3 * 9 + i % 3 })
-            {
-                if (other != cell && cells[other] == value) return false;
-            }
+            if (Holds(row * 9 + i) || Holds(i * 9 + column) || Holds(box + i / 3 * 9 + i % 3)) return false;
         }
 
         return true;
+
+        bool Holds(int other) => other != cell && cells[other] == value;
     }
 
     public override string ToString() => string.Concat(cells);

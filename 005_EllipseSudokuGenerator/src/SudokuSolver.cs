@@ -48,6 +48,7 @@ public class SudokuSolver : ISudokuSolver
                 {
                     bestCell = cell;
                     bestCandidates = candidates;
+                    if (candidates.Count < 2) break;
                 }
             }
 

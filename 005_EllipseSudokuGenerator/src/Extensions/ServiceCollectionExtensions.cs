@@ -10,5 +10,5 @@ public static class ServiceCollectionExtensions
     /// </summary>
     public static IServiceCollection AddSudokuGenerator(this IServiceCollection services) =>
         services.AddSingleton<ISudokuSolver, SudokuSolver>()
-            .AddSingleton<ISudokuGenerator, SudokuGenerator>();
+            .AddSingleton<ISudokuGenerator, SudokuPuzzleGenerator>();
 }

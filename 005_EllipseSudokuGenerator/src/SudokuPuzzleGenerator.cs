@@ -7,7 +7,7 @@ namespace Ellipse.SudokuGenerator;
 /// Fills a complete grid at random from the seed, then clears cells in a random order while the
 /// puzzle keeps exactly one solution.
 /// </summary>
-public class SudokuGenerator(ISudokuSolver solver) : ISudokuGenerator
+public class SudokuPuzzleGenerator(ISudokuSolver solver) : ISudokuGenerator
 {
     public SudokuPuzzle Generate(int seed, int givens)
     {
