@@ -31,10 +31,10 @@ public class App : Application
         var __nameScope = new global::Microsoft.Maui.Controls.Internals.NameScope();
         global::Microsoft.Maui.Controls.Internals.NameScope.SetNameScope((BindableObject)__that, __nameScope);
         __that.Resources = ResourceDictionary_2;
-        ResourceDictionary.SetAndLoadSource(new global::System.Uri("../Resources/Styles/Colors.xaml;assembly=Ellipse.Sudoku.UI.XAML.Lite", global::System.UriKind.RelativeOrAbsolute), "Resources/Styles/Colors.xaml", typeof(global::Ellipse.Sudoku.UI.XAML.Lite.Views.App).Assembly, new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(9, 37));
+        ResourceDictionary.SetAndCreateSource<global::Ellipse.Sudoku.UI.XAML.Lite.Resources.Styles.Colors>(new global::System.Uri("../Resources/Styles/Colors.xaml;assembly=Ellipse.Sudoku.UI.XAML.Lite", global::System.UriKind.RelativeOrAbsolute));
 
         ResourceDictionary_2.MergedDictionaries.Add(ResourceDictionary);
-        ResourceDictionary_1.SetAndLoadSource(new global::System.Uri("../Resources/Styles/Styles.xaml;assembly=Ellipse.Sudoku.UI.XAML.Lite", global::System.UriKind.RelativeOrAbsolute), "Resources/Styles/Styles.xaml", typeof(global::Ellipse.Sudoku.UI.XAML.Lite.Views.App).Assembly, new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(10, 37));
+        ResourceDictionary_1.SetAndCreateSource<global::Ellipse.Sudoku.UI.XAML.Lite.Resources.Styles.Styles>(new global::System.Uri("../Resources/Styles/Styles.xaml;assembly=Ellipse.Sudoku.UI.XAML.Lite", global::System.UriKind.RelativeOrAbsolute));
         ResourceDictionary_2.MergedDictionaries.Add(ResourceDictionary_1);
         __that.Resources = ResourceDictionary_2;
     }

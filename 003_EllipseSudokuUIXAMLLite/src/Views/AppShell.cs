@@ -16,7 +16,7 @@ public class AppShell : Shell
     [GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
     private void InitializeComponent()
     {
-        var DataTemplate_10 = new DataTemplate(typeof(global::Ellipse.Sudoku.UI.XAML.Lite.Views.MainPage));
+        var DataTemplate_10 = new DataTemplate(typeof(global::Ellipse.Sudoku.UI.XAML.Lite.Views.PlayView));
         var ShellContent_11 = new ShellContent();
 
         var __that = this;

@@ -1,4 +1,4 @@
-using Ellipse.Sudoku.Common.Models.ResultModels;
+using Ellipse.Sudoku.Common.Queries.ResultModels;
 using Ellipse.Sudoku.Services.Extensions;
 using Ellipse.Sudoku.UI.Common.Models;
 using Ellipse.Sudoku.UI.Common.Services;
@@ -238,6 +238,7 @@ public class PlayView : ContentPage
 
             //Pad the index to be a stadard 8 digit number which we will use as the puzzle Id that is displayed
             puzzleId = currentPuzzle.Index.ToString().PadLeft(8,'0');
+            gameComplete = false;
         }
 
         var emojis = emojiService.GetCollection(currentTileType).ToList();

@@ -3,13 +3,10 @@ using Microsoft.Maui.Controls.Handlers.Compatibility;
 using Microsoft.Maui.Controls.Platform;
 using AView = Android.Views.View;
 using AdView = Android.Gms.Ads.AdView;
-using AColor = Android.Graphics.Color;
-using Gravity = Android.Views.GravityFlags;
 using Context = Android.Content.Context;
 using LayoutParams = Android.Widget.LinearLayout.LayoutParams;
 using AdSize = Android.Gms.Ads.AdSize;
 
-using Microsoft.Maui.Controls.Platform.Compatibility;
 
 namespace Ellipse.Sudoku.UI.XAML
 {
