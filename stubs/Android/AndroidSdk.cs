@@ -77,9 +77,12 @@ namespace Android.Runtime
 
 namespace Android.Views
 {
-	public class View(Context context)
+	public class View
 	{
-		public Context Context => context;
+		public View(Context context)
+		{
+		}
+
 		public Widget.LinearLayout.LayoutParams? LayoutParameters { get; set; }
 	}
 }
@@ -88,11 +91,13 @@ namespace Android.Widget
 {
 	public class LinearLayout
 	{
-		public class LayoutParams(int width, int height)
+		public class LayoutParams
 		{
+			public LayoutParams(int width, int height)
+			{
+			}
+
 			public const int WrapContent = -2;
-			public int Width => width;
-			public int Height => height;
 		}
 	}
 }
