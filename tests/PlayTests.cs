@@ -18,6 +18,10 @@ public class PlayTests
 		Assert.DoesNotContain(phone.Tray, x => x.Selected);
 
 		phone.Tap(empty[0]);
+		phone.Tap(empty[0]);
+		Assert.Equal((3, "3", false), (empty[0].Value, empty[0].Text, empty[0].Selected));
+
+		phone.Tap(empty[0]);
 		phone.Tap(empty[1]);
 		Assert.Equal((3, "3", 0, ""), (empty[1].Value, empty[1].Text, empty[0].Value, empty[0].Text));
 

@@ -266,9 +266,13 @@ public class PlayView : ContentPage
                 tile.Value = currentSelectedBoardTile.Value;
                 tile.DisplayText = currentSelectedBoardTile.DisplayText;
                 tile.Selected = false;
-                // Moving between board cells empties the source cell; value 0 marks an empty cell.
-                currentSelectedBoardTile.DisplayText = string.Empty;
-                currentSelectedBoardTile.Value = 0;
+                // Moving to another board cell empties the source cell; value 0 marks an empty cell.
+                // A second tap on the selected cell only deselects it.
+                if (currentSelectedBoardTile != tile)
+                {
+                    currentSelectedBoardTile.DisplayText = string.Empty;
+                    currentSelectedBoardTile.Value = 0;
+                }
                 currentSelectedBoardTile = null;
                 currentSelectedPlayerTile = null;
             }
