@@ -244,7 +244,9 @@ public class PlayView : ContentPage
         var emojis = emojiService.GetCollection(currentTileType).ToList();
 
         // A new grid replaces the old one on every call, so its tap handler is attached again
-        // below.
+        // below and no tile of the old grids stays selected.
+        currentSelectedPlayerTile = null;
+        currentSelectedBoardTile = null;
         boardGrid = new BoardGrid(currentPuzzle, emojis, gridCheckerService);
         boardGrid.OnTileTapped += (sender, tile)  =>
         {
