@@ -42,7 +42,7 @@ public class PlayView : ContentPage
         gridCheckerService = MauiProgram.ServiceProvider.GetRequiredService<IGridCheckerService>();
 
         // Fetching the puzzle and difficulty levels happens off the UI thread; only the final swap
-        // of Content is marshalled back.
+        // of Content, or the error that stopped it, is marshalled back.
         Task.Run(async () =>
         {
             // Fields read below (puzzleId, boardGrid, playerGrid) are set by this call, so it must
@@ -135,7 +135,8 @@ public class PlayView : ContentPage
                     return scroll;
                 }
             );
-        });
+        }).ContinueWith(failed => MainThread.BeginInvokeOnMainThread(() =>
+            this.Content = new Label { Text = failed.Exception!.GetBaseException().Message }), TaskContinuationOptions.OnlyOnFaulted);
     }
 
     /// <summary>
@@ -216,7 +217,11 @@ public class PlayView : ContentPage
                 }
                 this.gameLayout.BatchCommit();
             });
-        });
+        }).ContinueWith(failed => MainThread.BeginInvokeOnMainThread(() =>
+        {
+            this.gameLayout.Clear();
+            this.gameLayout.Add(new Label { Text = failed.Exception!.GetBaseException().Message });
+        }), TaskContinuationOptions.OnlyOnFaulted);
     }
     
     /// <summary>
