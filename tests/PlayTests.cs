@@ -88,6 +88,7 @@ public class PlayTests
 	{
 		var phone = new Phone();
 		var board = phone.View<BoardGrid>();
+		var label = phone.View<Label>().Text;
 		phone.Tap("Next Puzzle");
 		Assert.Equal(("Are you sure?", "Yes", "No"), (phone.Activity.Alert!.Title, phone.Activity.Alert.Accept, phone.Activity.Alert.Cancel));
 		phone.Activity.AnswerAlert(false);
@@ -98,6 +99,7 @@ public class PlayTests
 		phone.Activity.AnswerAlert(true);
 		phone.Settle();
 		Assert.NotSame(board, phone.View<BoardGrid>());
+		Assert.NotEqual(label, phone.View<Label>().Text);
 
 		board = phone.View<BoardGrid>();
 		phone.Solution().Select((c, i) => phone.Board[i].Value = c - '0').ToList();

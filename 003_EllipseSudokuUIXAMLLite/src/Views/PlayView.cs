@@ -30,6 +30,7 @@ public class PlayView : ContentPage
     private BoardGrid boardGrid;
     private bool gameComplete = false;
     private PlayerGrid playerGrid;
+    private Label puzzleLabel;
 
     public PlayView()
     {
@@ -49,7 +50,7 @@ public class PlayView : ContentPage
             // run before the label and pickers are built.
             gameLayout = await RefreshPuzzle(true);
 
-            var puzzleLabel = new Label
+            puzzleLabel = new Label
             {
                 Text = "Puzzle " + puzzleId,
                 FontSize = 30,
@@ -216,6 +217,7 @@ public class PlayView : ContentPage
                     this.gameLayout.Add(vi);
                 }
                 this.gameLayout.BatchCommit();
+                puzzleLabel.Text = "Puzzle " + puzzleId;
             });
         }).ContinueWith(failed => MainThread.BeginInvokeOnMainThread(() =>
         {
