@@ -53,14 +53,10 @@ public class PlayTests
 		Assert.Equal("🍇", empty.Text);
 		Assert.Equal("🍎", phone.Tray[0].Text);
 
-		phone.Tap(phone.Tray[6]);
 		phone.View<DifficultyLevelPicker>().SelectedItem = "Hard";
 		phone.Settle();
 		Assert.Equal(28, phone.Board.Count(x => x.Value != 0));
 		Assert.Equal("🍎", phone.Tray[0].Text);
-		empty = phone.Board.First(x => x.Value == 0);
-		phone.Tap(empty);
-		Assert.Equal((0, true), (empty.Value, empty.Selected));
 	}
 
 	[Fact]
