@@ -18,7 +18,7 @@ namespace Ellipse.Sudoku.Services.Extensions
 			// DECLARATIONS
 			int index = 0;
 			var result = new StringBuilder();
-			bool isNextHyhen = false;
+			bool isNextHyphen = false;
 
 			// LOOP char by char.
 			foreach (char c in str)
@@ -36,16 +36,16 @@ namespace Ellipse.Sudoku.Services.Extensions
 					if (c == '-')
 					{
 						// SET
-						isNextHyhen = true;
+						isNextHyphen = true;
 						index++;
 					}
 					else
 					{
 						// ADD
-						if (isNextHyhen)
+						if (isNextHyphen)
 						{
 							result.Append(char.ToUpper(c));
-							isNextHyhen = false;
+							isNextHyphen = false;
 						}
 						else
 						{

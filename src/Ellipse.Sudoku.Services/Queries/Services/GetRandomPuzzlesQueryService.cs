@@ -12,16 +12,16 @@ namespace Ellipse.Sudoku.Services.Queries.Services
 		IQueryService<GetRandomPuzzlesQuery, IEnumerable<PuzzleResult>>
 	{
 		// State Management
-		private readonly IQueryRepository<GetRandomPuzzlesQuery, IEnumerable<PuzzleResult>> getNextPuzzleQueryRepository;
+		private readonly IQueryRepository<GetRandomPuzzlesQuery, IEnumerable<PuzzleResult>> getRandomPuzzlesQueryRepository;
 
 		// Constructor
 		public GetRandomPuzzlesQueryService(
-			IQueryRepository<GetRandomPuzzlesQuery, IEnumerable<PuzzleResult>> getNextPuzzleQueryRepository) =>
-				this.getNextPuzzleQueryRepository = getNextPuzzleQueryRepository ??
-					throw new ArgumentNullException(nameof(getNextPuzzleQueryRepository));
+			IQueryRepository<GetRandomPuzzlesQuery, IEnumerable<PuzzleResult>> getRandomPuzzlesQueryRepository) =>
+				this.getRandomPuzzlesQueryRepository = getRandomPuzzlesQueryRepository ??
+					throw new ArgumentNullException(nameof(getRandomPuzzlesQueryRepository));
 
 		// Primary methods
 		public async Task<IEnumerable<PuzzleResult>> Execute(GetRandomPuzzlesQuery query) =>
-			await getNextPuzzleQueryRepository.Execute(query);
+			await getRandomPuzzlesQueryRepository.Execute(query);
 	}
 }

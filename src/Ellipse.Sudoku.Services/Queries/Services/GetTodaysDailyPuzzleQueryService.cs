@@ -12,15 +12,15 @@ namespace Ellipse.Sudoku.Services.Queries.Services
 		IQueryService<GetTodaysDailyPuzzleQuery,DailyPuzzleResult>
 	{
 		// State Management
-		private readonly IQueryRepository<GetTodaysDailyPuzzleQuery, DailyPuzzleResult> getTodaysDAilyPuzzleQueryRepository;
+		private readonly IQueryRepository<GetTodaysDailyPuzzleQuery, DailyPuzzleResult> getTodaysDailyPuzzleQueryRepository;
 
 		// Constructor
 		public GetTodaysDailyPuzzleQueryService(
-			IQueryRepository<GetTodaysDailyPuzzleQuery, DailyPuzzleResult> getTodaysDAilyPuzzleQueryRepository) =>
-				this.getTodaysDAilyPuzzleQueryRepository = getTodaysDAilyPuzzleQueryRepository ??
-					throw new ArgumentNullException(nameof(getTodaysDAilyPuzzleQueryRepository));
+			IQueryRepository<GetTodaysDailyPuzzleQuery, DailyPuzzleResult> getTodaysDailyPuzzleQueryRepository) =>
+				this.getTodaysDailyPuzzleQueryRepository = getTodaysDailyPuzzleQueryRepository ??
+					throw new ArgumentNullException(nameof(getTodaysDailyPuzzleQueryRepository));
 		// Primary methods
 		public async Task<DailyPuzzleResult> Execute(GetTodaysDailyPuzzleQuery query) =>
-			await getTodaysDAilyPuzzleQueryRepository.Execute(query);
+			await getTodaysDailyPuzzleQueryRepository.Execute(query);
 	}
 }
