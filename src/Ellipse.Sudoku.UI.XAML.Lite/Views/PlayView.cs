@@ -212,9 +212,9 @@ public class PlayView : ContentPage
             {
                 this.gameLayout.BatchBegin();
                 this.gameLayout.Clear();
-                foreach (var vi in newGame)
+                foreach (var view in newGame)
                 {
-                    this.gameLayout.Add(vi);
+                    this.gameLayout.Add(view);
                 }
                 this.gameLayout.BatchCommit();
                 puzzleLabel.Text = "Puzzle " + puzzleId;
